@@ -4,11 +4,36 @@ using System.Runtime.CompilerServices;
 
 namespace DocToolkit
 {
+    public delegate void FileDroppedEventHandler(object sender, FileDroppedEventArgs e);
+
     public class DragDropManager
     {
         internal Form OwnerForm;
         internal FileDroppedEventHandler FileDroppedHandler;
         public event FileDroppedEventHandler FileDroppedEvent;
+
+        /// <summary>
+        /// Lets files be dropped on owner and raises FileDroppedEvent with their names.
+        /// </summary>
+        public DragDropManager(Form owner)
+        {
+            OwnerForm = owner;
+            OwnerForm.AllowDrop = true;
+            OwnerForm.DragEnter += OnDragEnter;
+            OwnerForm.DragDrop += OnDragDrop;
+        }
+
+        private void OnDragEnter(object sender, DragEventArgs e)
+        {
+            e.Effect = e.Data.GetDataPresent(DataFormats.FileDrop) ? DragDropEffects.Copy : DragDropEffects.None;
+        }
+
+        private void OnDragDrop(object sender, DragEventArgs e)
+        {
+            Array files = (Array)e.Data.GetData(DataFormats.FileDrop);
+            if (files != null && FileDroppedEvent != null)
+                FileDroppedEvent(this, new FileDroppedEventArgs(files));
+        }
     }
     public class FileDroppedEventArgs : EventArgs
     {
@@ -16,12 +41,22 @@ namespace DocToolkit
         /// Elements are untyped, so consumers must cast each one.
         /// </summary>
         internal Array DroppedFiles;
-        public Array FileArray { [MethodImpl(MethodImplOptions.NoInlining)] get; }
+        public Array FileArray { [MethodImpl(MethodImplOptions.NoInlining)] get { return DroppedFiles; } }
+
+        public FileDroppedEventArgs(Array files)
+        {
+            DroppedFiles = files;
+        }
     }
     public class MruFileOpenEventArgs : EventArgs
     {
         internal string RecentFilePath;
-        public string FileName { [MethodImpl(MethodImplOptions.NoInlining)] get; }
+        public string FileName { [MethodImpl(MethodImplOptions.NoInlining)] get { return RecentFilePath; } }
+
+        public MruFileOpenEventArgs(string fileName)
+        {
+            RecentFilePath = fileName;
+        }
     }
 
     public class OpenFileEventArgs : EventArgs
@@ -31,7 +66,13 @@ namespace DocToolkit
         /// </summary>
         internal string OpenedFilePath;
         internal bool IsOpenSuccessful;
-        public string FileName { [MethodImpl(MethodImplOptions.NoInlining)] get; }
-        public bool Succeeded { [MethodImpl(MethodImplOptions.NoInlining)] get; }
+        public string FileName { [MethodImpl(MethodImplOptions.NoInlining)] get { return OpenedFilePath; } }
+        public bool Succeeded { [MethodImpl(MethodImplOptions.NoInlining)] get { return IsOpenSuccessful; } }
+
+        public OpenFileEventArgs(string fileName, bool succeeded)
+        {
+            OpenedFilePath = fileName;
+            IsOpenSuccessful = succeeded;
+        }
     }
 }

@@ -14,6 +14,22 @@ namespace ezBarcodePrinting
 		internal const string TypeKey = "Type";
 		internal System.Collections.ArrayList items;
 
+		public GraphicsList()
+		{
+			items = new ArrayList();
+		}
+
+		/// <summary>
+		/// Reads back the Count and Type entries that GetObjectData writes.
+		/// </summary>
+		protected GraphicsList(SerializationInfo info, StreamingContext context)
+		{
+			items = new ArrayList();
+			int count = info.GetInt32(CountKey);
+			for (int i = 0; i <= count - 1; i++)
+				items.Add(info.GetValue(TypeKey + i.ToString(), typeof(DDSubComponent)));
+		}
+
 		public int Count { get { return items.Count; } }
 		public DDSubComponent this[int index] { get { return (DDSubComponent)(items[index]); } }
 		/// <summary>

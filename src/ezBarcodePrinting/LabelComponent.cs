@@ -1,8 +1,10 @@
+using System.Xml;
+
 #pragma warning disable 1591
 
 namespace ezBarcodePrinting
 {
-	public class LabelComponent
+	public class LabelComponent : Iblueprint
 	{
 		/// <summary>
 		/// Raised when the displayed label number changes.
@@ -17,6 +19,43 @@ namespace ezBarcodePrinting
 		/// later.
 		/// </summary>
 		internal LabelNumberChangedEventHandler labelNumberChangedHandler;
+
+		public LabelComponent()
+		{
+			linkedDataSet = new LinkedDataSet();
+			printOptions = new PrintOptions();
+		}
+
+		public int LabelNoDisplayed {
+			get { return printOptions.labelNoDisplayed; }
+			set {
+				if (value == printOptions.labelNoDisplayed)
+					return;
+				printOptions.labelNoDisplayed = value;
+				if (LabelNumberChanged != null)
+					LabelNumberChanged();
+			}
+		}
+
+		public XmlNode bluePrint {
+			set {
+				printOptions.bluePrint = value[printOptions.NodeName];
+				linkedDataSet.bluePrint = value[linkedDataSet.NodeName];
+			}
+		}
+
+		public virtual XmlNode this[XmlNode parentNode, bool includingSubComponents] {
+			get {
+				XmlNode node = parentNode.AppendChild((parentNode.OwnerDocument ?? (XmlDocument)parentNode).CreateElement(NodeName));
+				XmlNode printOptionsNode = printOptions[node, includingSubComponents];
+				XmlNode linkedDataSetNode = linkedDataSet[node, includingSubComponents];
+				return node;
+			}
+		}
+
+		public string NodeName {
+			get { return "LC"; }
+		}
 	}
 }
 #pragma warning restore 1591

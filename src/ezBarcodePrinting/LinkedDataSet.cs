@@ -1,10 +1,11 @@
+using System.Xml;
 using Microsoft.VisualBasic;
 
 #pragma warning disable 1591
 
 namespace ezBarcodePrinting
 {
-	public class LinkedDataSet
+	public class LinkedDataSet : Iblueprint
 	{
 		public event dataChangedEventHandler dataChanged;
 		/// <summary>
@@ -18,20 +19,58 @@ namespace ezBarcodePrinting
 		internal Microsoft.VisualBasic.Collection linkedDataItems;
 		internal dataChangedEventHandler dataChangedHandler;
 
+		public LinkedDataSet()
+		{
+			linkedDataItems = new Microsoft.VisualBasic.Collection();
+		}
+
 		public Microsoft.VisualBasic.Collection AllLinkedData {
-			get { return default(Microsoft.VisualBasic.Collection); }
+			get { return linkedDataItems; }
 		}
 
 		public LinkedData this[string i] {
-			get { return default(LinkedData); }
+			get { return (LinkedData)linkedDataItems[i]; }
 		}
 
 		public LinkedData this[int i] {
-			get { return default(LinkedData); }
+			get { return (LinkedData)linkedDataItems[i]; }
 		}
 
 		public string NodeName {
-			get { return default(string); }
+			get { return "LS"; }
+		}
+
+		/// <summary>
+		/// Reads each LD child into a new link, keyed by its id.
+		/// </summary>
+		public XmlNode bluePrint {
+			set {
+				linkedDataItems.Clear();
+				foreach (XmlNode linkNode in value.SelectNodes(LinkedData.LinkedDataNodeName))
+				{
+					LinkedData link = new LinkedData();
+					link.setOwner = this;
+					link.bluePrint = linkNode;
+					linkedDataItems.Add(link, link.LinkedDataID);
+				}
+			}
+		}
+
+		public virtual XmlNode this[XmlNode parentNode, bool includingSubComponents] {
+			get {
+				XmlNode node = parentNode.AppendChild(parentNode.OwnerDocument.CreateElement(NodeName));
+				foreach (LinkedData link in linkedDataItems)
+				{
+					XmlNode linkNode = link[node, includingSubComponents];
+				}
+				return node;
+			}
+		}
+
+		internal void onDataChanged(string tableKey)
+		{
+			if (dataChanged != null)
+				dataChanged(tableKey);
 		}
 	}
 }

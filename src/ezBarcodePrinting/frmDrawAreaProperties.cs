@@ -1,3 +1,6 @@
+using System;
+using System.Windows.Forms;
+
 #pragma warning disable 1591
 
 namespace ezBarcodePrinting
@@ -66,7 +69,7 @@ namespace ezBarcodePrinting
 		/// </summary>
 		internal ezBarcodePrinting.PrintOptions printOptions;
 		/// <summary>
-		/// Stock the form edits; StockValue does not read it.
+		/// Stock the form edits; StockValue returns it.
 		/// </summary>
 		internal StockDefn stockDefinition;
 		internal string stockName;
@@ -94,11 +97,97 @@ namespace ezBarcodePrinting
 		#endregion
 
 		/// <summary>
-		/// Always returns the default value of StockDefn, so callers get no stock read from this
-		/// form's fields; stockDefinition holds the stock this form works with.
+		/// Shows stock in units; OK writes the fields back into stockDefinition.
+		/// </summary>
+		public frmDrawAreaProperties(StockDefn stock, supportedUnits units)
+		{
+			stockDefinition = stock;
+			this.units = units;
+			loading = true;
+			InitializeComponent();
+			textBox1.Text = stock.Name;
+			numberBox1.Inches = stock.Width;
+			numberBox2.Inches = stock.Height;
+			numberBox3.Inches = stock.TopMargin;
+			numberBox4.Inches = stock.LeftMargin;
+			numberBox5.Inches = stock.HorizontalPitch;
+			numberBox6.Inches = stock.VerticalPitch;
+			numericUpDown1.Value = stock.Rows;
+			numericUpDown2.Value = stock.Columns;
+			loading = false;
+		}
+
+		internal void InitializeComponent()
+		{
+			textBox1 = new TextBox();
+			numberBox1 = new NumberBox();
+			numberBox2 = new NumberBox();
+			numberBox3 = new NumberBox();
+			numberBox4 = new NumberBox();
+			numberBox5 = new NumberBox();
+			numberBox6 = new NumberBox();
+			numericUpDown1 = new NumericUpDown();
+			numericUpDown2 = new NumericUpDown();
+			Control[] fields = { textBox1, numberBox1, numberBox2, numberBox3, numberBox4, numberBox5, numberBox6, numericUpDown1, numericUpDown2 };
+			string[] captions = { "Name", "Width", "Height", "Top margin", "Left margin", "Horizontal pitch", "Vertical pitch", "Rows", "Columns" };
+			for (int i = 0; i < fields.Length; i++)
+			{
+				Label caption = new Label();
+				caption.Text = captions[i] + (fields[i] is NumberBox ? " (" + units + ")" : "");
+				caption.SetBounds(12, 15 + 28 * i, 150, 20);
+				fields[i].SetBounds(170, 12 + 28 * i, 140, 20);
+				fields[i].TextChanged += field_Changed;
+				if (fields[i] is NumberBox)
+					((NumberBox)fields[i]).Units = units;
+				Controls.Add(caption);
+				Controls.Add(fields[i]);
+			}
+			numericUpDown1.Minimum = 1;
+			numericUpDown2.Minimum = 1;
+			numericUpDown1.ValueChanged += field_Changed;
+			numericUpDown2.ValueChanged += field_Changed;
+			button1 = new Button();
+			button1.Text = "OK";
+			button1.SetBounds(154, 270, 75, 23);
+			button1.Click += button1_Click;
+			button2 = new Button();
+			button2.Text = "Cancel";
+			button2.DialogResult = DialogResult.Cancel;
+			button2.SetBounds(235, 270, 75, 23);
+			Controls.Add(button1);
+			Controls.Add(button2);
+			AcceptButton = button1;
+			CancelButton = button2;
+			ClientSize = new System.Drawing.Size(322, 305);
+			FormBorderStyle = FormBorderStyle.FixedDialog;
+			Text = "Label properties";
+		}
+
+		internal void field_Changed(object sender, EventArgs e)
+		{
+			if (!loading)
+				changed = true;
+		}
+
+		internal void button1_Click(object sender, EventArgs e)
+		{
+			stockDefinition.Name = textBox1.Text;
+			stockDefinition.Width = numberBox1.Inches;
+			stockDefinition.Height = numberBox2.Inches;
+			stockDefinition.TopMargin = numberBox3.Inches;
+			stockDefinition.LeftMargin = numberBox4.Inches;
+			stockDefinition.HorizontalPitch = numberBox5.Inches;
+			stockDefinition.VerticalPitch = numberBox6.Inches;
+			stockDefinition.Rows = (int)numericUpDown1.Value;
+			stockDefinition.Columns = (int)numericUpDown2.Value;
+			DialogResult = DialogResult.OK;
+		}
+
+		/// <summary>
+		/// The stock this form works with, holding the fields' values once OK is pressed.
 		/// </summary>
 		public StockDefn StockValue {
-			get { return default(StockDefn); }
+			get { return stockDefinition; }
 		}
 	}
 }

@@ -1,3 +1,7 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using System.Xml;
 using Microsoft.VisualBasic;
 
 #pragma warning disable 1591
@@ -6,6 +10,75 @@ namespace ezBarcodePrinting
 {
 	public class frmLabelCreation : System.Windows.Forms.Form
 	{
+		/// <summary>
+		/// Lists the groups and stocks of the catalogue LabelStocks.xml beside the program, sizes
+		/// shown in units.
+		/// </summary>
+		public frmLabelCreation(supportedUnits units)
+		{
+			this.units = units;
+			InitializeComponent();
+			stockDefinitions = new Microsoft.VisualBasic.Collection();
+			XmlDocument catalogue = new XmlDocument();
+			catalogue.Load(Path.Combine(Path.GetDirectoryName(GetType().Assembly.Location), "LabelStocks.xml"));
+			foreach (XmlNode groupNode in catalogue.DocumentElement.ChildNodes)
+			{
+				StockGroup group = new StockGroup();
+				group.name = groupNode.Attributes["name"].Value;
+				group.items = new Microsoft.VisualBasic.Collection();
+				foreach (XmlNode stockNode in groupNode.ChildNodes)
+				{
+					StockDefn stock = new StockDefn(stockNode);
+					stockDefinitions.Add(stock, group.name + "_" + Conversion.Str(group.items.Count));
+					group.items.Add(stock);
+				}
+				comboBox1.Items.Add(group);
+			}
+			comboBox1.SelectedIndex = 0;
+		}
+
+		internal void InitializeComponent()
+		{
+			comboBox1 = new ComboBox();
+			comboBox1.DropDownStyle = ComboBoxStyle.DropDownList;
+			comboBox1.SetBounds(12, 12, 300, 21);
+			comboBox1.SelectedIndexChanged += comboBox1_SelectedIndexChanged;
+			listBox1 = new ListBox();
+			listBox1.SetBounds(12, 40, 300, 160);
+			listBox1.SelectedIndexChanged += listBox1_SelectedIndexChanged;
+			label1 = new Label();
+			label1.SetBounds(12, 206, 300, 20);
+			button1 = new Button();
+			button1.Text = "OK";
+			button1.DialogResult = DialogResult.OK;
+			button1.SetBounds(156, 232, 75, 23);
+			button2 = new Button();
+			button2.Text = "Cancel";
+			button2.DialogResult = DialogResult.Cancel;
+			button2.SetBounds(237, 232, 75, 23);
+			Controls.AddRange(new Control[] { comboBox1, listBox1, label1, button1, button2 });
+			AcceptButton = button1;
+			CancelButton = button2;
+			ClientSize = new System.Drawing.Size(324, 267);
+			FormBorderStyle = FormBorderStyle.FixedDialog;
+			Text = "New label";
+		}
+
+		internal void comboBox1_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			listBox1.Items.Clear();
+			foreach (StockDefn stock in ((StockGroup)comboBox1.SelectedItem).Items)
+				listBox1.Items.Add(stock.Name);
+			listBox1.SelectedIndex = 0;
+		}
+
+		internal void listBox1_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			StockDefn stock = selectedStockDefinition;
+			decimal perInch = NumberBox.PerInch(units);
+			label1.Text = string.Format("{0:0.###} x {1:0.###} {2}", stock.Width * perInch, stock.Height * perInch, units);
+		}
+
 		public StockDefn selectedStockDefinition {
 			// Key is the group name from comboBox1, an underscore, then the list index from
 			// Conversion.Str. Str puts a leading space before non-negative numbers, so index 2 in
@@ -65,6 +138,14 @@ namespace ezBarcodePrinting
 			public Microsoft.VisualBasic.Collection Items
 			{
 				get { return items; }
+			}
+
+			/// <summary>
+			/// The name, which comboBox1 shows and selectedStockDefinition keys on.
+			/// </summary>
+			public override string ToString()
+			{
+				return name;
 			}
 		}
 	}

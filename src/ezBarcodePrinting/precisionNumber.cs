@@ -19,7 +19,7 @@ namespace ezBarcodePrinting
 
 		public string fraction
 		{
-			get { return default(string); }
+			get { return parts()[1]; }
 		}
 
 		/// <summary>
@@ -27,18 +27,41 @@ namespace ezBarcodePrinting
 		/// </summary>
 		public string @int
 		{
-			get { return default(string); }
+			get { return parts()[0]; }
 		}
 
 		public string uValue
 		{
-			get { return default(string); }
+			get { return Value.TrimStart('-'); }
 		}
 
 		public string Value
 		{
-			get { return default(string); }
-			set { }
+			get { return fraction.Length > 0 ? @int + "." + fraction : @int; }
+			set { numberText = value; }
+		}
+
+		/// <summary>
+		/// Splits the text into the signed digits before the first point ("0" when there are none)
+		/// and the digits after it, skipping every other character.
+		/// </summary>
+		internal string[] parts()
+		{
+			string sign = "";
+			string whole = "";
+			string fractionDigits = null;
+			foreach (char c in numberText ?? "")
+			{
+				if (char.IsDigit(c) && fractionDigits == null)
+					whole += c;
+				else if (char.IsDigit(c))
+					fractionDigits += c;
+				else if (c == '.' && fractionDigits == null)
+					fractionDigits = "";
+				else if (c == '-' && whole.Length == 0 && fractionDigits == null)
+					sign = "-";
+			}
+			return new string[] { sign + (whole.Length > 0 ? whole : "0"), fractionDigits ?? "" };
 		}
 	}
 }

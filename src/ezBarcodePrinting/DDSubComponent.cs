@@ -1,0 +1,10 @@
+using System;
+
+namespace ezBarcodePrinting
+{
+	[Serializable]
+	public class DDSubComponent
+	{
+		public bool isSelected;
+	}
+}

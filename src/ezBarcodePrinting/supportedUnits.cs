@@ -1,0 +1,9 @@
+namespace ezBarcodePrinting
+{
+	public enum supportedUnits
+	{
+		inches,
+		centimeters,
+		millimeters
+	}
+}
