@@ -134,8 +134,8 @@ namespace ezBarcodePrinting
 			{
 				Label caption = new Label();
 				caption.Text = captions[i] + (fields[i] is NumberBox ? " (" + units + ")" : "");
-				caption.SetBounds(12, 15 + 28 * i, 150, 20);
-				fields[i].SetBounds(170, 12 + 28 * i, 140, 20);
+				caption.SetBounds(12, 15 + 28 * i, 190, 20);
+				fields[i].SetBounds(205, 12 + 28 * i, 135, 20);
 				fields[i].TextChanged += field_Changed;
 				if (fields[i] is NumberBox)
 					((NumberBox)fields[i]).Units = units;
@@ -148,17 +148,17 @@ namespace ezBarcodePrinting
 			numericUpDown2.ValueChanged += field_Changed;
 			button1 = new Button();
 			button1.Text = "OK";
-			button1.SetBounds(154, 270, 75, 23);
+			button1.SetBounds(184, 270, 75, 23);
 			button1.Click += button1_Click;
 			button2 = new Button();
 			button2.Text = "Cancel";
 			button2.DialogResult = DialogResult.Cancel;
-			button2.SetBounds(235, 270, 75, 23);
+			button2.SetBounds(265, 270, 75, 23);
 			Controls.Add(button1);
 			Controls.Add(button2);
 			AcceptButton = button1;
 			CancelButton = button2;
-			ClientSize = new System.Drawing.Size(322, 305);
+			ClientSize = new System.Drawing.Size(352, 305);
 			FormBorderStyle = FormBorderStyle.FixedDialog;
 			Text = "Label properties";
 		}

@@ -20,7 +20,7 @@ namespace ezBarcodePrinting
 			InitializeComponent();
 			stockDefinitions = new Microsoft.VisualBasic.Collection();
 			XmlDocument catalogue = new XmlDocument();
-			catalogue.Load(Path.Combine(Path.GetDirectoryName(GetType().Assembly.Location), "LabelStocks.xml"));
+			catalogue.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "LabelStocks.xml"));
 			foreach (XmlNode groupNode in catalogue.DocumentElement.ChildNodes)
 			{
 				StockGroup group = new StockGroup();
