@@ -89,19 +89,13 @@ namespace ezBarcodePrinting
 		/// </summary>
 		internal void showLabel(LabelComponent label)
 		{
-			countLabels(label);
+			label.printOptions.labelCount = label.linkedDataSet.AllLinkedData.Count > 0 ? label.linkedDataSet[1].numberofRows : 1;
 			LabelComponent1 = label;
 			label.LabelNumberChanged += showLabelNumber;
 			hScrollBar1.Value = 1;
 			hScrollBar1.Maximum = label.printOptions.labelCount;
-			label.LabelNoDisplayed = 1;
 			propertyGrid1.SelectedObject = label.printOptions;
 			showLabelNumber();
-		}
-
-		internal static void countLabels(LabelComponent label)
-		{
-			label.printOptions.labelCount = label.linkedDataSet.AllLinkedData.Count > 0 ? label.linkedDataSet[1].numberofRows : 1;
 		}
 
 		internal void showLabelNumber()
