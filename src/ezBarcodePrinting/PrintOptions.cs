@@ -52,6 +52,7 @@ namespace ezBarcodePrinting
 		public PrintOptions()
 		{
 			labelNoDisplayed = 1;
+			// A new label is one 4 x 2 in label a sheet until a stock is chosen.
 			LabelStockDefinition.Width = 4;
 			LabelStockDefinition.Height = 2;
 			LabelStockDefinition.Rows = 1;
