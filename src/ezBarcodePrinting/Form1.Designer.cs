@@ -24,7 +24,6 @@ namespace ezBarcodePrinting
 
 		internal void InitializeComponent()
 		{
-			components = new System.ComponentModel.Container();
 			toolStripMenuItem2 = new ToolStripMenuItem("&New...", null, (sender, e) => newLabel());
 			toolStripMenuItem3 = new ToolStripMenuItem("&Open...", null, (sender, e) => docManager.OpenDocument(null));
 			toolStripMenuItem4 = new ToolStripMenuItem("&Save", null, (sender, e) => docManager.SaveDocument(false));
