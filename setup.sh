@@ -7,7 +7,7 @@ if ! dpkg -s mono-devel libmono-system-windows-forms4.0-cil xvfb xauth cups prin
 	apt-get update -q
 	apt-get install -y -q mono-devel libmono-system-windows-forms4.0-cil xvfb xauth cups printer-driver-cups-pdf unixodbc libsqliteodbc
 fi
-pgrep -x cupsd >/dev/null || cupsd
-for i in $(seq 20); do lpstat -r >/dev/null 2>&1 && break; sleep 0.5; done
+lpstat -r 2>/dev/null | grep -qx "scheduler is running" || cupsd
+for i in $(seq 40); do lpstat -r 2>/dev/null | grep -qx "scheduler is running" && break; sleep 0.5; done
 lpadmin -p PDF -E -v cups-pdf:/ -P /usr/share/ppd/cups-pdf/CUPS-PDF_opt.ppd
 lpadmin -d PDF
