@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using System.Runtime.CompilerServices;
 
 namespace DocToolkit
 {
@@ -41,7 +40,7 @@ namespace DocToolkit
         /// Elements are untyped, so consumers must cast each one.
         /// </summary>
         internal Array DroppedFiles;
-        public Array FileArray { [MethodImpl(MethodImplOptions.NoInlining)] get { return DroppedFiles; } }
+        public Array FileArray { get { return DroppedFiles; } }
 
         public FileDroppedEventArgs(Array files)
         {
@@ -51,7 +50,7 @@ namespace DocToolkit
     public class MruFileOpenEventArgs : EventArgs
     {
         internal string RecentFilePath;
-        public string FileName { [MethodImpl(MethodImplOptions.NoInlining)] get { return RecentFilePath; } }
+        public string FileName { get { return RecentFilePath; } }
 
         public MruFileOpenEventArgs(string fileName)
         {
@@ -66,8 +65,8 @@ namespace DocToolkit
         /// </summary>
         internal string OpenedFilePath;
         internal bool IsOpenSuccessful;
-        public string FileName { [MethodImpl(MethodImplOptions.NoInlining)] get { return OpenedFilePath; } }
-        public bool Succeeded { [MethodImpl(MethodImplOptions.NoInlining)] get { return IsOpenSuccessful; } }
+        public string FileName { get { return OpenedFilePath; } }
+        public bool Succeeded { get { return IsOpenSuccessful; } }
 
         public OpenFileEventArgs(string fileName, bool succeeded)
         {
