@@ -31,7 +31,7 @@ namespace ezBarcodePrinting
 		}
 
 		public int Count { get { return items.Count; } }
-		public DDSubComponent this[int index] { get { return (DDSubComponent)(items[index]); } }
+		public DDSubComponent this[int index] { get { return (DDSubComponent)items[index]; } }
 		/// <summary>
 		/// Counts items whose isSelected flag is set; an empty list gives 0.
 		/// </summary>
@@ -39,11 +39,10 @@ namespace ezBarcodePrinting
 		{ 
 			get 
 			{
-				int i = 0;
 				int val = 0;
-				for (i = 0; i <= items.Count - 1; i++)
+				for (int i = 0; i <= items.Count - 1; i++)
 				{
-					if (((DDSubComponent)(items[i])).isSelected)
+					if (((DDSubComponent)items[i]).isSelected)
 						val++;
 				}
 				return val;
@@ -52,7 +51,6 @@ namespace ezBarcodePrinting
 
 		#region "serialization"
 		[SecurityPermission(SecurityAction.Demand, SerializationFormatter = true)]
-		[SecurityPermissionAttribute(SecurityAction.Demand, SerializationFormatter = true)]
 		public void GetObjectData(SerializationInfo info, StreamingContext context)
 		{
 			// Count is written first so a reader knows how many Type entries to expect.
