@@ -115,7 +115,7 @@ namespace ezBarcodePrinting
 		internal void writeLabel(string file)
 		{
 			XmlDocument document = new XmlDocument();
-			XmlNode labelNode = LabelComponent1[document, true];
+			_ = LabelComponent1[document, true];
 			document.Save(file);
 		}
 

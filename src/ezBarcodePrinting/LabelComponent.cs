@@ -47,8 +47,8 @@ namespace ezBarcodePrinting
 		public virtual XmlNode this[XmlNode parentNode, bool includingSubComponents] {
 			get {
 				XmlNode node = parentNode.AppendChild((parentNode.OwnerDocument ?? (XmlDocument)parentNode).CreateElement(NodeName));
-				XmlNode printOptionsNode = printOptions[node, includingSubComponents];
-				XmlNode linkedDataSetNode = linkedDataSet[node, includingSubComponents];
+				_ = printOptions[node, includingSubComponents];
+				_ = linkedDataSet[node, includingSubComponents];
 				return node;
 			}
 		}

@@ -61,7 +61,7 @@ namespace ezBarcodePrinting
 				XmlNode node = parentNode.AppendChild(parentNode.OwnerDocument.CreateElement(NodeName));
 				foreach (LinkedData link in linkedDataItems)
 				{
-					XmlNode linkNode = link[node, includingSubComponents];
+					_ = link[node, includingSubComponents];
 				}
 				return node;
 			}

@@ -88,7 +88,7 @@ namespace ezBarcodePrinting
 				node.SetAttribute("ignoreMargins", XmlConvert.ToString(ignoreMarginsOutofRange));
 				node.SetAttribute("firstLabel", XmlConvert.ToString(PrintRangeDefinition.FirstLabel));
 				node.SetAttribute("lastLabel", XmlConvert.ToString(PrintRangeDefinition.LastLabel));
-				XmlElement stockNode = LabelStockDefinition[node];
+				_ = LabelStockDefinition[node];
 				return parentNode.AppendChild(node);
 			}
 		}
