@@ -7,7 +7,6 @@ namespace ezBarcodePrinting
 {
 	public class frmDrawAreaProperties : System.Windows.Forms.Form
 	{
-		// Library Version=2.0.5.0
 		#region " Windows Form Designer generated code "
 		internal System.ComponentModel.IContainer components;
 
