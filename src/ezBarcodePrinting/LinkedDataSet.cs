@@ -28,8 +28,8 @@ namespace ezBarcodePrinting
 			get { return linkedDataItems; }
 		}
 
-		public LinkedData this[string i] {
-			get { return (LinkedData)linkedDataItems[i]; }
+		public LinkedData this[string key] {
+			get { return (LinkedData)linkedDataItems[key]; }
 		}
 
 		public LinkedData this[int i] {
